@@ -1,0 +1,22 @@
+namespace Popcorn
+{
+    using System;
+    using System.Windows.Forms;
+
+    /// <summary>
+    /// Default Program class
+    /// </summary>
+    internal static class Program
+    {
+        /// <summary>
+        /// The main entry point for the application.
+        /// </summary>
+        [STAThread]
+        static void Main()
+        {
+            Application.EnableVisualStyles();
+            Application.SetCompatibleTextRenderingDefault(false);
+            Application.Run(new formMain());
+        }
+    }
+}
