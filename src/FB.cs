@@ -6,6 +6,28 @@ using System.Threading.Tasks;
 
 namespace Popcorn
 {
+    /// <summary>
+    /// Facebook event arguments
+    /// </summary>
+    internal class FBEventArgs : EventArgs
+    {
+        /// <summary>
+        /// Gets or sets the message.
+        /// </summary>
+        /// <value>
+        /// The message.
+        /// </value>
+        internal string Message { get; set; }
+
+        /// <summary>
+        /// Gets or sets a value indicating whether the post failed.
+        /// </summary>
+        /// <value>
+        ///   <c>true</c> if the post failed; otherwise, <c>false</c>.
+        /// </value>
+        internal bool Error { get; set; }
+    }
+
     internal static class FB
     {
         internal const string ExtendedPermissionsNeeded = "publish_stream";
