@@ -296,7 +296,7 @@ namespace Popcorn
         {
             DisplayMessage(e.Message, ToolTipIcon.Error);
         }
-        private void setMPCWWWInterface(bool status)
+        internal void setMPCWWWInterface(bool status)
         {
             try
             {

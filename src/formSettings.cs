@@ -6,11 +6,6 @@ namespace Popcorn
 {
     public partial class formSettings : Form
     {
-        /// <summary>
-        /// Set while a check box is put back after a failed switch.
-        /// </summary>
-        private bool reverting;
-
         public formSettings()
         {
             InitializeComponent();
@@ -53,36 +48,25 @@ namespace Popcorn
             Close();
         }
 
+        /// <summary>
+        /// Switches VLC's web interface as the box says and reports it, as formMain does for MPC.
+        /// </summary>
         private void chkVLC_CheckedChanged(object sender, EventArgs e)
         {
-            switchInterface(chkVLC, "VLC", VLC.SetVLCWWWInterface);
+            try
+            {
+                VLC.SetVLCWWWInterface(chkVLC.Checked);
+                FormTools.MainForm.DisplayMessage(string.Format("VLC Web Interface is now {0}.", chkVLC.Checked ? "active" : "inactive"), ToolTipIcon.Info);
+            }
+            catch (Exception ex)
+            {
+                FormTools.MainForm.DisplayMessage(ex.Message, ToolTipIcon.Error);
+            }
         }
 
         private void chkMPC_CheckedChanged(object sender, EventArgs e)
         {
-            switchInterface(chkMPC, "MPC", MPC.SetMPCWWWInterface);
-        }
-
-        /// <summary>
-        /// Switches the web interface as the box says; on failure shows why and unchecks it back.
-        /// </summary>
-        private void switchInterface(CheckBox box, string player, Action<bool> set)
-        {
-            if (reverting) return;
-
-            try
-            {
-                set(box.Checked);
-                if (FormTools.MainForm != null)
-                    FormTools.MainForm.DisplayMessage(string.Format("{0} Web Interface is now {1}.", player, box.Checked ? "active" : "inactive"), ToolTipIcon.Info);
-            }
-            catch (Exception ex)
-            {
-                MessageBox.Show(ex.Message, Application.ProductName, MessageBoxButtons.OK, MessageBoxIcon.Error);
-                reverting = true;
-                box.Checked = !box.Checked;
-                reverting = false;
-            }
+            FormTools.MainForm.setMPCWWWInterface(chkMPC.Checked);
         }
     }
 }
