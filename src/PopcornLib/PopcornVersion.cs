@@ -1,5 +1,7 @@
 namespace PopcornLib
 {
+    using System;
+
     /// <summary>
     /// A version of a Popcorn file, as the Popcorn service sends it
     /// </summary>
@@ -39,18 +41,8 @@ namespace PopcornLib
         /// <returns><c>false</c> when the online version is newer.</returns>
         public static bool CheckVersions(PopcornVersion local, PopcornVersion online)
         {
-            int[] localFields = { local.Major, local.Minor, local.Build, local.Revision };
-            int[] onlineFields = { online.Major, online.Minor, online.Build, online.Revision };
-
-            for (int i = 0; i < localFields.Length; i++)
-            {
-                if (localFields[i] != onlineFields[i])
-                {
-                    return localFields[i] > onlineFields[i];
-                }
-            }
-
-            return true;
+            var localVersion = new Version(local.Major, local.Minor, local.Build, local.Revision);
+            return localVersion >= new Version(online.Major, online.Minor, online.Build, online.Revision);
         }
 
         /// <summary>
