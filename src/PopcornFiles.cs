@@ -10,32 +10,31 @@ namespace Popcorn
     internal static class PopcornFiles
     {
         /// <summary>
-        /// Records the folder of Popcorn.exe and the files that must stand in it.
+        /// The files that Popcorn ships.
+        /// </summary>
+        private static readonly string[] Files =
+        {
+            "PopcornLib.dll",
+            "Facebook.dll",
+            "Google.GData.YouTube.dll",
+            "Vimeo.dll",
+            "WinampFrontEndLib.dll",
+            "System.Resources.Extensions.dll",
+            "Popcorn.exe.config"
+        };
+
+        /// <summary>
+        /// Records the folder of Popcorn.exe.
         /// </summary>
         internal static void Activate()
         {
             Folder = Path.GetDirectoryName(Application.ExecutablePath);
-            Files = new[]
-            {
-                "PopcornLib.dll",
-                "Facebook.dll",
-                "Google.GData.YouTube.dll",
-                "Vimeo.dll",
-                "WinampFrontEndLib.dll",
-                "System.Resources.Extensions.dll",
-                "Popcorn.exe.config"
-            };
         }
 
         /// <summary>
         /// Gets or sets the folder of Popcorn.exe.
         /// </summary>
         internal static string Folder { get; set; }
-
-        /// <summary>
-        /// Gets or sets the files that Popcorn ships.
-        /// </summary>
-        internal static string[] Files { get; set; }
 
         /// <summary>
         /// Checks that every shipped file is there.
