@@ -130,6 +130,7 @@ namespace Popcorn
                 Process.Start(updater, "purge");
 
                 CloseApplication();
+                return;
             }
 
             await checkPopcornVersionAsync();
