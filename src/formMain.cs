@@ -356,8 +356,8 @@ namespace Popcorn
 
         /// <summary>
         /// The menu stays open after a player or provider is picked, so both can be chosen in one
-        /// visit. Any other item clears itemSectionClicked first, which lets the menu close
-        /// normally.
+        /// visit. The section is cleared once its pick is handled, so any other close, by another
+        /// item or a click away, goes ahead normally.
         /// </summary>
         private void menu_Closing(object sender, ToolStripDropDownClosingEventArgs e)
         {
@@ -365,12 +365,14 @@ namespace Popcorn
             {
                 if (itemSectionClicked.Equals(SectionPlayer))
                 {
+                    itemSectionClicked = null;
                     setPlayerMenuItems(e);
                     return;
                 }
 
                 if (itemSectionClicked.Equals(SectionProvider))
                 {
+                    itemSectionClicked = null;
                     setProviderMenuItems(e);
                     return;
                 }

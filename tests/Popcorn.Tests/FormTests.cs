@@ -3,6 +3,7 @@ namespace Popcorn.Tests
     using System;
     using System.Collections.Generic;
     using System.Linq;
+    using System.Reflection;
     using System.Windows.Forms;
     using Xunit;
 
@@ -79,6 +80,22 @@ namespace Popcorn.Tests
             finally
             {
                 Properties.Settings.Default.Reset();
+            }
+        }
+
+        [Fact]
+        public void Menu_StaysOpenForAPickThenClosesOnAClickAway()
+        {
+            using (var main = new formMain())
+            {
+                var menu = (ContextMenuStrip)typeof(formMain).GetField("menu", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(main);
+                typeof(formMain).GetMethod("miWinamp_MouseDown", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(main, new object[] { null, null });
+                menu.Show();
+
+                menu.Close(ToolStripDropDownCloseReason.ItemClicked);
+                Assert.True(menu.Visible);
+                menu.Close(ToolStripDropDownCloseReason.AppClicked);
+                Assert.False(menu.Visible);
             }
         }
 
