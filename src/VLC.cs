@@ -185,7 +185,7 @@ namespace Popcorn
             var start = filename.IndexOf("% ") + 2;
             var end = filename.IndexOf(":");
 
-            if (start == 2 || end == -1) { return string.Empty; }
+            if (start == 1 || end == -1) { return string.Empty; }
 
             var result = Path.GetFileNameWithoutExtension(
                                                 filename.Substring(start, end - start - 2));
