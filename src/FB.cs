@@ -97,9 +97,8 @@ namespace Popcorn
         }
 
         /// <summary>
-        /// Declared async void, so callers cannot await it and exceptions outside the two catches
-        /// are not observed by them. The outcome of the post itself arrives through FB_Posted, not
-        /// here.
+        /// Declared async void, so callers cannot await it; any other failure is shown here. The
+        /// outcome of the post itself arrives through FB_Posted, not here.
         /// </summary>
         internal static async void PostVideo(string text, PopcornVideo video, string CustomTextDescription)
         {
@@ -142,6 +141,10 @@ namespace Popcorn
             catch (FacebookApiException ex)
             {
                 FormTools.MainForm.DisplayMessage(string.Format("You have to login to Facebook.\r\n{0}", ex.Message), System.Windows.Forms.ToolTipIcon.Error);
+            }
+            catch (Exception ex)
+            {
+                FormTools.MainForm.DisplayMessage(string.Format("Unable to post to Facebook.\r\n{0}", ex.Message), System.Windows.Forms.ToolTipIcon.Error);
             }
         }
 
