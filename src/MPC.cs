@@ -126,6 +126,7 @@ namespace Popcorn
             } 
             catch 
             { 
+                tcpClient.Close();
                 result = false;
             }
 
@@ -201,8 +202,10 @@ namespace Popcorn
         {
             try
             {
-                RegistryKey registryKey = Registry.CurrentUser.OpenSubKey(@"Software\Gabest\Media Player Classic\Settings", true);
-                registryKey.SetValue("EnableWebServer", status ? 1 : 0, RegistryValueKind.DWord);
+                using (RegistryKey registryKey = Registry.CurrentUser.OpenSubKey(@"Software\Gabest\Media Player Classic\Settings", true))
+                {
+                    registryKey.SetValue("EnableWebServer", status ? 1 : 0, RegistryValueKind.DWord);
+                }
             }
             catch
             {

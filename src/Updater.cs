@@ -58,6 +58,8 @@ namespace Popcorn
             {
                 MessageBox.Show(ex.Message, ex.InnerException != null ? ex.InnerException.Message : string.Empty);
             }
+
+            client.Dispose();
         }
 
         /// <summary>

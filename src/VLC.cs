@@ -125,6 +125,7 @@ namespace Popcorn
             }
             catch (Exception)
             {
+                tcpClient.Close();
                 result = false;
             }
 
