@@ -32,6 +32,11 @@ namespace Popcorn
     {
         internal const string ExtendedPermissionsNeeded = "publish_stream";
 
+        /// <summary>
+        /// Facebook sends the access token to this address after the login.
+        /// </summary>
+        internal const string RedirectUrl = "http://www.videoshare.example/Popcorn/PopcornFBSuccess.aspx";
+
         internal static event EventHandler<FBEventArgs> FB_Posted;
 
         /// <summary>
@@ -78,7 +83,7 @@ namespace Popcorn
             // start w/a dynamic object
             dynamic parameters = new ExpandoObject();
             parameters.client_id = ApplicationId;
-            parameters.redirect_uri = "http://www.videoshare.example/Popcorn/PopcornFBSuccess.aspx";
+            parameters.redirect_uri = RedirectUrl;
             // Asks for the token back in the redirect rather than for a code.
             parameters.response_type = "token";
             parameters.display = "popup";

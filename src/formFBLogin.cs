@@ -6,11 +6,6 @@ namespace Popcorn
 {
     public partial class formFBLogin : Form
     {
-        /// <summary>
-        /// The redirect address named in FB.GenerateLoginUrl; Facebook sends the token there.
-        /// </summary>
-        private const string RedirectUrl = "http://www.videoshare.example/Popcorn/PopcornFBSuccess.aspx";
-
         public formFBLogin()
         {
             InitializeComponent();
@@ -27,7 +22,7 @@ namespace Popcorn
         /// </summary>
         internal void wwwLogin_Navigated(object sender, WebBrowserNavigatedEventArgs e)
         {
-            if (e.Url == null || !e.Url.AbsoluteUri.StartsWith(RedirectUrl, StringComparison.OrdinalIgnoreCase)) return;
+            if (e.Url == null || !e.Url.AbsoluteUri.StartsWith(FB.RedirectUrl, StringComparison.OrdinalIgnoreCase)) return;
 
             Dictionary<string, string> values = parse(e.Url.Query);
             foreach (KeyValuePair<string, string> pair in parse(e.Url.Fragment)) values[pair.Key] = pair.Value;
