@@ -20,12 +20,8 @@ namespace Popcorn
                                         string text,
                                         string prompt)
         {
-            var result = string.Empty;
-
             var inputForm = new formInputBox(caption, text, prompt);
             inputForm.ShowDialog();
-
-            var test = inputForm.ValueText;
 
             inputForm.Dispose();
 
