@@ -249,7 +249,7 @@ namespace Popcorn
                     {
                         VLCNowPlaying = FormTools.InputBox("Refine query", "You can edit the retrieved text in order to refine your query", VLCNowPlaying);
                     }
-                    else VLCNowPlaying = ((VLCEventArgs)e).Message;
+                    else VLCNowPlaying = e.Message;
 
                     if (!string.IsNullOrEmpty(VLCNowPlaying)) SearchForVideos(VLCNowPlaying, true);
                 }
@@ -512,7 +512,7 @@ namespace Popcorn
 
             ToolStripMenuItem item = (ToolStripMenuItem)sender;
             // Both retrieve items share this handler; edit mode is chosen by the item's Name.
-            bool edit = item.Name == "miRetrieveEditAndSearch" ? true : false;
+            bool edit = item.Name == "miRetrieveEditAndSearch";
 
             // Null also counts as empty in menu_Closing, so the menu closes after this action.
             itemSectionClicked = null;
@@ -649,7 +649,7 @@ namespace Popcorn
         private void QueryYouTube()
         {
             // Passes true only when Both is the selected provider.
-            YouTubeLib.Search(QueryText, itemProviderClicked.Name.Equals("miBoth") ? true : false);
+            YouTubeLib.Search(QueryText, itemProviderClicked.Name.Equals("miBoth"));
         }
 
         #endregion
@@ -666,7 +666,7 @@ namespace Popcorn
         }
         private void QueryVimeo()
         {
-            VimeoLib.Search(QueryText, itemProviderClicked.Name.Equals("miBoth") ? true : false);
+            VimeoLib.Search(QueryText, itemProviderClicked.Name.Equals("miBoth"));
         }
 
         #endregion
