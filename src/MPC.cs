@@ -181,7 +181,7 @@ namespace Popcorn
             var tokens = text.Split(arr, StringSplitOptions.RemoveEmptyEntries);
 
             if (tokens.Length != 4) { return string.Empty; }
-            return tokens[1].TrimStart(new char[] {}).TrimEnd(new char[] {});
+            return tokens[1].Trim();
         }
 
         /// <summary>
