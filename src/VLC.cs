@@ -108,7 +108,7 @@ namespace Popcorn
         }
 
         /// <summary>
-        /// Checks if there is a healthy connection before calling web interface to avoid borser crashing
+        /// Checks if there is a healthy connection before calling web interface to avoid browser crashing
         /// </summary>
         /// <returns></returns>
         private static bool connectionOK()
