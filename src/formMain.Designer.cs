@@ -272,7 +272,7 @@ namespace Popcorn
             this.miExit.Size = new System.Drawing.Size(211, 30);
             this.miExit.Text = "Exit";
             this.miExit.ToolTipText = "Terminate Popcorn";
-            this.miExit.Click += new System.EventHandler(this.exitToolStripMenuItem_Click);
+            this.miExit.Click += new System.EventHandler(this.miExit_Click);
             // 
             // formMain
             // 

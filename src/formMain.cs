@@ -671,7 +671,7 @@ namespace Popcorn
 
         #endregion
 
-        private void exitToolStripMenuItem_Click(object sender, EventArgs e)
+        private void miExit_Click(object sender, EventArgs e)
         {
             CloseApplication();
         }
